@@ -86,6 +86,8 @@ public class Shell
             if (go.GetComponent<Slider>() is Slider slider) parts = parts.Append("value " + F(slider.value)).ToArray();
             if (go.GetComponent<ProgressBar>() is ProgressBar bar) parts = parts.Append("percent " + F(bar.currentPercent)).ToArray();
             if (go.GetComponent<CanvasGroup>() is CanvasGroup group) parts = parts.Append("alpha " + F(group.alpha)).ToArray();
+            if (go.transform is RectTransform r && (r.offsetMin.x != 0 || r.offsetMin.y != 0 || r.offsetMax.x != 0 || r.offsetMax.y != 0))
+                parts = parts.Append($"offsets {r.offsetMin} {r.offsetMax}").ToArray();
             if (go.GetComponent<Animator>()?.state is string state) parts = parts.Append("playing " + state).ToArray();
             if (parts.Length > 0) output.WriteLine($"{go.name}: {string.Join(", ", parts)}");
         }

@@ -12,7 +12,6 @@ namespace UnityEngine
     public static class Mathf
     {
         public static int Abs(int value) => Math.Abs(value);
-        public static float Abs(float f) => Math.Abs(f);
         public static float Clamp01(float value) => value < 0 ? 0 : value > 1 ? 1 : value;
         /// <summary>1 for zero and above, as in Unity.</summary>
         public static float Sign(float f) => f >= 0 ? 1 : -1;
@@ -156,12 +155,6 @@ namespace UnityEngine
         public static void SetFloat(string key, float value) => Set(key, value);
         public static void SetString(string key, string value) => Set(key, value);
         public static bool HasKey(string key) => values.ContainsKey(key);
-
-        public static void DeleteAll()
-        {
-            values.Clear();
-            Save();
-        }
 
         static void Set(string key, object value)
         {
