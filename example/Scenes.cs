@@ -124,8 +124,19 @@ public static class Scenes
         caller.SubscriberEffect = subs;
         caller.NeededItem = item;
         caller.Neededsub = neededSub;
-        if (tooltip != null) Label(tooltip, Make(name + "Tooltip", button.gameObject).AddComponent<Animator>().gameObject);
+        if (tooltip != null) Tooltip(button, tooltip, neededSub == 0 ? null : controller => controller.TooltipwithSubs(neededSub));
         return caller;
+    }
+
+    /// <summary>A tooltip Animator under the button holding its text; with a press, a TooltipController on the button runs it on each click.</summary>
+    static void Tooltip(Button button, string text, System.Action<TooltipController> press = null)
+    {
+        var tip = Make(button.gameObject.name + "Tooltip", button.gameObject).AddComponent<Animator>();
+        Label(text, tip.gameObject);
+        if (press == null) return;
+        var controller = button.gameObject.AddComponent<TooltipController>();
+        controller.AttachedTooltip = tip;
+        button.onClick.AddListener(() => press(controller));
     }
 
     static void Events(GameObject on)
@@ -179,15 +190,7 @@ public static class Scenes
         }
 
         foreach (var (name, text, item) in new[] { ("bttnGoPro", "VPTTText", 1), ("bttnGamingComputer", "GCTTText", 2), ("bttnHouse", "HTTText", 0) })
-        {
-            var button = LabelledBtn(name);
-            var tip = Make(name + "Tooltip", button.gameObject).AddComponent<Animator>();
-            Label(text, tip.gameObject);
-            if (item == 0) continue;
-            var controller = button.gameObject.AddComponent<TooltipController>();
-            controller.AttachedTooltip = tip;
-            button.onClick.AddListener(() => controller.TooltipwithItem(item));
-        }
+            Tooltip(LabelledBtn(name), text, item == 0 ? null : controller => controller.TooltipwithItem(item));
 
         Activity("bttnSleep", -10, 20, -5, 0, 0, tooltip: "bttnSleepTTText");
         Events(Activity("bttnRecordVideo", -10, -10, -5, 15, 30, tooltip: "RVTTText").gameObject);

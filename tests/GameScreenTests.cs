@@ -213,15 +213,15 @@ public class GameScreenTests : GameTest
     [Fact]
     public void TooltipsShowForItemsNotOwnedAndCountsNotReached()
     {
-        SavedGame(subs: 10, gamPc: 1);
-        Run("click bttnGoPro", "click bttnGamingComputer");
+        SavedGame(subs: 4999, gamPc: 1);
+        Run("click bttnGoPro", "click bttnGamingComputer", "click bttnSmallAd");
         Assert.Equal("Scaling", Tip("bttnGoPro"));
         Assert.Null(Tip("bttnGamingComputer"));
-        var controller = Get<TooltipController>("bttnGamingComputer");
-        controller.TooltipwithSubs(10);
-        Assert.Null(Tip("bttnGamingComputer"));
-        controller.TooltipwithSubs(11);
-        Assert.Equal("Scaling", Tip("bttnGamingComputer"));
+        Assert.Equal(2, GameObject.Find("bttnSmallAd").GetComponentInChildren<Animator>().plays);
+        SavedGame(subs: 5000);
+        NextDraw(fires: false);
+        Run("click bttnSmallAd");
+        Assert.Null(Tip("bttnSmallAd"));
     }
 
     static float Page => GameObject.Find("GenelPanel").GetComponent<RectTransform>().offsetMin.x;
