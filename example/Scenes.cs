@@ -251,13 +251,14 @@ public static class Scenes
         var exit = Make("ExitUI");
         var group = exit.AddComponent<CanvasGroup>();
         group.alpha = 0;
+        group.interactable = group.blocksRaycasts = false;
         Label("ExitTitle", exit);
         Label("ExitText", exit);
         main.exitNo = Btn("bttnExitNo", null, exit);
         Label("ExitNo", main.exitNo.gameObject);
         main.exitYes = Btn("bttnExitYes", null, exit);
         Label("ExitYes", main.exitYes.gameObject);
-        Btn("bttnExit", () => group.alpha = 1);
+        Btn("bttnExit", () => { group.alpha = 1; group.interactable = group.blocksRaycasts = true; });
         Btn("bttnQuit", () => { reklam.ReklamDestroy(); gamePlay.UygulamayiKapat(); });
     }
 }

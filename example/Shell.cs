@@ -41,6 +41,7 @@ public class Shell
             case "click" when name != null:
                 var button = GameObject.Find(name)?.GetComponent<Button>();
                 if (button == null) { output.WriteLine($"no button {name} on screen"); return; }
+                if (!TakesClicks(button.transform)) { output.WriteLine($"{name} takes no clicks"); return; }
                 Host.Safely(button.onClick.Invoke);
                 break;
             case "set" when words.Length == 3:
@@ -72,6 +73,10 @@ public class Shell
         }
         if (!Application.hasQuit) Frame();
     }
+
+    /// <summary>As Unity's event system: a CanvasGroup above that lets taps through or is not interactable keeps the click off.</summary>
+    static bool TakesClicks(Transform t) =>
+        t == null || (t.GetComponent<CanvasGroup>() is not CanvasGroup g || g.interactable && g.blocksRaycasts) && TakesClicks(t.parent);
 
     static float Number(string word) => float.Parse(word, CultureInfo.InvariantCulture);
 

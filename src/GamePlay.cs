@@ -209,13 +209,13 @@ public class GamePlay : MonoBehaviour
         Subscriber=Subscriber+SubscriberEffect+(int)Katsayi;
         }
         // Death and pass-out are checked before clamping, and the code continues into the clamps
-        // afterwards. Only the maximums are capped, so health and energy stay negative until
-        // GettingUP resets them.
+        // afterwards. A death takes the place of a pass-out. Only the maximums are capped, so health
+        // and energy stay negative until GettingUP resets them.
         if(health<0)
         {
             Dead();
         }
-        if(energy<0)
+        else if(energy<0)
         {
             passOut();
         }
@@ -369,13 +369,18 @@ public class GamePlay : MonoBehaviour
     }
     public void kaydet()
     {
+        // Until GettingUP, a death's or pass-out's reset save stands over the values in memory.
+        if(olum) return;
         PlayerPrefs.SetInt("GoPro",GoPro);
         PlayerPrefs.SetInt("GamPc",GamPc);
         PlayerPrefs.SetInt("VlogCam",House);
+        if(!bayilma)
+        {
         PlayerPrefs.SetInt("health",health);
         PlayerPrefs.SetInt("energy",energy);
         PlayerPrefs.SetInt("social",social);
         PlayerPrefs.SetInt("money",money);
+        }
         PlayerPrefs.SetInt("Subscriber",Subscriber);
         PlayerPrefs.SetInt("maxHealt",maxHealt);
         PlayerPrefs.SetInt("maxEnergy",maxEnergy);

@@ -48,6 +48,16 @@ public class Reklam : MonoBehaviour
         RewardbasedAd.OnAdClosed += new EventHandler<EventArgs>(RewardVideoRequest);
     }
 
+    /// <summary>
+    /// The rewarded ad is one shared instance, so a scene loaded again must not find this
+    /// component's handlers still on it.
+    /// </summary>
+    void OnDestroy()
+    {
+        RewardbasedAd.OnAdRewarded -= Rewarded;
+        RewardbasedAd.OnAdClosed -= RewardVideoRequest;
+    }
+
     void interstitialClosed(object sender, EventArgs args)
     {
 
@@ -92,8 +102,8 @@ public class Reklam : MonoBehaviour
         if (reklamgoster)
         {
             BannerAd.Destroy();
-            interstitial.Destroy();
         }
+        interstitial.Destroy();
     }
 
     public void OdulluReklam()

@@ -28,10 +28,11 @@ public class main : MonoBehaviour
     }
     void Start()
     {
-        // "No" only sets the dialog's alpha to 0; the CanvasGroup stays interactable and
-        // blocksRaycasts is left as it is.
+        // "No" hides the dialog and lets taps pass through it, so its hidden buttons take no click.
         exitNo.onClick.AddListener(delegate {
                 GameObject.Find("ExitUI").GetComponent<CanvasGroup>().alpha = 0;
+                GameObject.Find("ExitUI").GetComponent<CanvasGroup>().interactable = false;
+                GameObject.Find("ExitUI").GetComponent<CanvasGroup>().blocksRaycasts = false;
             }
         );
         exitYes.onClick.AddListener(delegate {
@@ -135,9 +136,7 @@ public class main : MonoBehaviour
             GameObject.Find("bttnFriend").GetComponentInChildren<Text>().text = "HIKING WITH FRIENDS (150$)";
             GameObject.Find("bttnKamping").GetComponentInChildren<Text>().text = "GO TO CAMPING (200$)";
             GameObject.Find("bttnConcert").GetComponentInChildren<Text>().text = "GO TO CONCERT (450$)";
-            // This English label has no price, while the Turkish label for the same button shows
-            // 1200.
-            GameObject.Find("bttnThailand").GetComponentInChildren<Text>().text = "THAILAND FOR HOLIDAY";
+            GameObject.Find("bttnThailand").GetComponentInChildren<Text>().text = "THAILAND FOR HOLIDAY (1200$)";
             GameObject.Find("GDBWYF").GetComponentInChildren<Text>().text = "Health +5 | Energy -5 | Social +10";
             GameObject.Find("GTCWYGF").GetComponentInChildren<Text>().text = "Health +10 | Energy -10 | Social +20";
             GameObject.Find("DWF").GetComponentInChildren<Text>().text = "Health +20 | Energy -10 | Social +30";

@@ -27,8 +27,9 @@ public class GameScreenTests : GameTest
         Assert.Equal(1, Get<CanvasGroup>("ExitUI").alpha);
         Run("click bttnExitNo");
         Assert.Equal(0, Get<CanvasGroup>("ExitUI").alpha);
-        Assert.False(Application.hasQuit);
         Run("click bttnExitYes");
+        Assert.False(Application.hasQuit);
+        Run("click bttnExit", "click bttnExitYes");
         Assert.True(Application.hasQuit);
     }
 
@@ -146,8 +147,9 @@ public class GameScreenTests : GameTest
     [Fact]
     public void DyingResetsTheSaveAndGettingUpRestoresTheScreen()
     {
-        SavedGame(health: 5, money: 900, subs: 300, goPro: 1);
-        Run("click bttnRecordVideo");
+        // Energy runs out in the same press: the death stands, and a pause keeps its reset save.
+        SavedGame(health: 5, energy: 5, money: 900, subs: 300, goPro: 1);
+        Run("click bttnRecordVideo", "pause");
         var texts = GameObject.Find("GameOverUI").GetComponentsInChildren<Text>();
         Assert.Equal("DEAD", texts[0].text);
         Assert.StartsWith("You werent carefull enough", texts[1].text);
@@ -163,7 +165,7 @@ public class GameScreenTests : GameTest
     {
         PlayerPrefs.SetInt("dil", 1);
         SavedGame(energy: 5, money: 900, subs: 300);
-        Run("click bttnBurgerShop");
+        Run("click bttnBurgerShop", "pause");
         var texts = GameObject.Find("GameOverUI").GetComponentsInChildren<Text>();
         Assert.Equal("BAYILDIN", texts[0].text);
         Assert.StartsWith("Sokağın ortasında", texts[1].text);

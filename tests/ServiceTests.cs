@@ -15,9 +15,11 @@ public class ServiceTests : GameTest
         Assert.Equal(new[] { "banner loaded", "interstitial loaded", "rewarded loaded" }, AdLog.Entries);
         Run("click OdulluButton");
         Assert.Equal("100", TextOf("MoneyText"));
-        Run("click bttnRecordVideo", "click bttnGetUp", "click bttnQuit");
-        Assert.Equal(new[] { "banner loaded", "interstitial loaded", "rewarded loaded", "rewarded shown", "rewarded loaded",
-            "interstitial shown", "interstitial loaded", "banner destroyed", "interstitial destroyed" }, AdLog.Entries);
+        // The game scene loaded again: one reward close reloads the rewarded ad once.
+        SavedGame(health: 5);
+        AdLog.Entries.Clear();
+        Run("click OdulluButton", "click bttnRecordVideo", "click bttnGetUp", "click bttnQuit");
+        Assert.Equal(new[] { "rewarded shown", "rewarded loaded", "interstitial shown", "interstitial loaded", "banner destroyed", "interstitial destroyed" }, AdLog.Entries);
     }
 
     [Fact]
@@ -29,7 +31,7 @@ public class ServiceTests : GameTest
         Assert.Equal(-150, Get<RectTransform>("bottom_panel").offsetMax.y);
         Run("click bttnBurgerShop", "click bttnGetUp", "click OdulluButton", "click bttnQuit");
         Assert.Equal("50", TextOf("MoneyText"));
-        Assert.Equal(new[] { "interstitial loaded", "rewarded loaded", "rewarded shown", "rewarded loaded" }, AdLog.Entries);
+        Assert.Equal(new[] { "interstitial loaded", "rewarded loaded", "rewarded shown", "rewarded loaded", "interstitial destroyed" }, AdLog.Entries);
     }
 
     [Fact]

@@ -92,6 +92,8 @@ namespace UnityEngine
     public class CanvasGroup : Component
     {
         public float alpha = 1;
+        public bool interactable = true;
+        public bool blocksRaycasts = true;
     }
 
     public class AudioSource : Component

@@ -1,6 +1,7 @@
 // Stand-in for the Unity player's own loop: the host program's side of the engine stand-in.
 // It keeps the live scene, registers the build settings, runs frames (Awake, Start, Update,
-// coroutines), loads scenes and sends the application's pause and quit messages.
+// coroutines), loads scenes (OnDestroy for the scene left) and sends the application's pause and
+// quit messages.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -71,6 +72,7 @@ namespace UnityEngine
 
         static void Swap(int index)
         {
+            foreach (var b in started.ToArray()) Call(b, "OnDestroy");
             Drop();
             active = new Scene { buildIndex = index, name = scenes[index].name };
             scenes[index].build();
