@@ -43,16 +43,16 @@ public class GamePlay : MonoBehaviour
         // loads find every key.
         if (PlayerPrefs.HasKey("Kanal"))
         {
-            health= (int)PlayerPrefs.GetInt("health");
-            energy= (int)PlayerPrefs.GetInt("energy");
-            social= (int)PlayerPrefs.GetInt("social");
-            money= (int)PlayerPrefs.GetInt("money");
-            Subscriber=(int) PlayerPrefs.GetInt("Subscriber");
-            GoPro=(int) PlayerPrefs.GetInt("GoPro");
-                GamPc= (int)PlayerPrefs.GetInt("GamPc");
-                House= (int)PlayerPrefs.GetInt("House");
-                maxHealt=(int)PlayerPrefs.GetInt("maxHealt");
-                maxEnergy=(int)PlayerPrefs.GetInt("maxEnergy");
+            health= PlayerPrefs.GetInt("health");
+            energy= PlayerPrefs.GetInt("energy");
+            social= PlayerPrefs.GetInt("social");
+            money= PlayerPrefs.GetInt("money");
+            Subscriber=PlayerPrefs.GetInt("Subscriber");
+            GoPro=PlayerPrefs.GetInt("GoPro");
+                GamPc= PlayerPrefs.GetInt("GamPc");
+                House= PlayerPrefs.GetInt("House");
+                maxHealt=PlayerPrefs.GetInt("maxHealt");
+                maxEnergy=PlayerPrefs.GetInt("maxEnergy");
         }
         else
         {
@@ -77,8 +77,7 @@ public class GamePlay : MonoBehaviour
         EnergyText=GameObject.Find("EnergyText").GetComponent<Text>();
         SocialText=GameObject.Find("SocialText").GetComponent<Text>();
         // Language flag: 0 shows English text, any other value shows Turkish.
-        int a=PlayerPrefs.GetInt("dil");
-       if(a==0)
+       if(PlayerPrefs.GetInt("dil")==0)
        {
            
        if(GoPro==1)   GameObject.Find("GPInfo").GetComponent<Text>().text="Buyed!";
@@ -188,7 +187,7 @@ public class GamePlay : MonoBehaviour
         social=social+SocialEffect;
         // Social bonus, applied to every nonzero effect: social 80 gives (80-50)/10 = 3, social 25
         // gives -2 (integer division truncates toward zero).
-        int Katsayi=(int)(social-50)/10;
+        int Katsayi=(social-50)/10;
         // A stat with zero effect is left alone, so the bonus never moves it by itself.
         if(HealtEffect!=0)
         {
@@ -206,7 +205,7 @@ public class GamePlay : MonoBehaviour
         }
          if(SubscriberEffect!=0)
         {
-        Subscriber=Subscriber+SubscriberEffect+(int)Katsayi;
+        Subscriber=Subscriber+SubscriberEffect+Katsayi;
         }
         // Death and pass-out are checked before clamping, and the code continues into the clamps
         // afterwards. A death takes the place of a pass-out. Only the maximums are capped, so health
@@ -252,12 +251,12 @@ public class GamePlay : MonoBehaviour
     {
         if(money>MoneyCost)
         {
-            int a=PlayerPrefs.GetInt("dil");
+            int dil=PlayerPrefs.GetInt("dil");
             if(itemNumber==1 && GoPro==0)
             {
                 GoPro=1;
                 money=money-MoneyCost;
-                if(a==0)
+                if(dil==0)
                 {
                     GameObject.Find("GPInfo").GetComponent<Text>().text="Buyed!";
                 }
@@ -273,7 +272,7 @@ public class GamePlay : MonoBehaviour
             {
             GamPc=1;
              money=money-MoneyCost;
-             if(a==0)
+             if(dil==0)
                 {
                     GameObject.Find("GCInfo").GetComponent<Text>().text="Buyed!";
                 }
@@ -289,7 +288,7 @@ public class GamePlay : MonoBehaviour
                 House=5;
                 money=money-MoneyCost;
                 PlayerPrefs.SetInt("House",5);
-                 if(a==0)
+                 if(dil==0)
                 {
                     GameObject.Find("HInfo").GetComponent<Text>().text="Buyed!";
                 }
@@ -328,8 +327,8 @@ public class GamePlay : MonoBehaviour
       
         // Percent of max, e.g. 75/150 gives 50, minus 0.01. Social has a fixed maximum of 100, so
         // its value is already a percent.
-        HealtPB.currentPercent=((float)health/((float)maxHealt/100f))-0.01f;
-        EnergyPB.currentPercent=((float)energy/((float)maxEnergy/100f))-0.01f;
+        HealtPB.currentPercent=(health/(maxHealt/100f))-0.01f;
+        EnergyPB.currentPercent=(energy/(maxEnergy/100f))-0.01f;
         SocialPB.currentPercent=(social)-0.01f;
         
         HealtText.text=health.ToString()+"/"+maxHealt.ToString();
