@@ -34,7 +34,7 @@ public class Reklam : MonoBehaviour
         interstitial = new InterstitialAd(interstitialID);
         AdRequest interstitialRequest = new AdRequest.Builder().Build();
         interstitial.LoadAd(interstitialRequest);
-        interstitial.OnAdClosed += new EventHandler<EventArgs>(interstitialClosed);
+        interstitial.OnAdClosed += interstitialClosed;
 
 
 
@@ -43,9 +43,9 @@ public class Reklam : MonoBehaviour
 
         RewardbasedAd = RewardBasedVideoAd.Instance;
         RewardbasedAd.LoadAd(OdulluRequest, odulluID);
-        RewardbasedAd.OnAdRewarded += new EventHandler<Reward>(Rewarded);
+        RewardbasedAd.OnAdRewarded += Rewarded;
         // Loads a new rewarded ad after each close, so the next OdulluReklam finds one ready.
-        RewardbasedAd.OnAdClosed += new EventHandler<EventArgs>(RewardVideoRequest);
+        RewardbasedAd.OnAdClosed += RewardVideoRequest;
     }
 
     /// <summary>
