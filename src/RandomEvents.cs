@@ -78,9 +78,7 @@ public class RandomEvents : MonoBehaviour
                 if (UnityEngine.Random.Range(0, 10) == 1)
                 {
                     // Gives 0 or 1, so bad (0) and good events are equally likely.
-                    int RandomEvent = UnityEngine.Random.Range(0, 2);
-
-                    if (RandomEvent == 0)
+                    if (UnityEngine.Random.Range(0, 2) == 0)
                     { //Random Event Tahlili
                         // The slots depend on the child order of the Text components: 0 title, 1
                         // description, 2 social, 3 health, 4 energy, 5 subscribers, 6 money. At
