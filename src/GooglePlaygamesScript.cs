@@ -58,11 +58,11 @@ public class GooglePlaygamesScript : MonoBehaviour
             Social.ShowLeaderboardUI();
         }
     }
-    public void ShowLeaderboardUIWITHID(string LeaderBoardUI)
+    public void ShowLeaderboardUIWITHID(string LeaderBoardID)
     {
         if(Social.localUser.authenticated)
         {
-            PlayGamesPlatform.Instance.ShowLeaderboardUI(LeaderBoardUI);
+            PlayGamesPlatform.Instance.ShowLeaderboardUI(LeaderBoardID);
         }
     }
     /// <summary>
