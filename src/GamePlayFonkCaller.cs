@@ -8,7 +8,7 @@ public class GamePlayFonkCaller : MonoBehaviour
 {
   
     /// <summary>
-    /// Despite the header text, true calls the activity path and false calls the shop path.
+    /// As the header says, true calls the activity path and false calls the shop path.
     /// </summary>
     [Header("Shop False Work True")]
     public bool ShopWork;

@@ -67,8 +67,8 @@ public class PanelKaydirma : MonoBehaviour {
 	}
 	IEnumerator Button_kaydir_Couroute(int ButtonSira){
 		int CRoffset = -(kaymadurum*1200);
-		// yon is +1 when moving to a lower page and -1 for a higher page. Each of the 121 steps
-		// moves 10*distance*speed units, so 120 steps cover exactly distance*1200. For example,
+		// yon is +1 when moving to a lower page and -1 for a higher page. The positions lie
+		// 10*distance*speed units apart, and the last is distance*1200 from the first. For example,
 		// going from 0 to 2 at speed 1 moves 20 units per step and ends at -2400.
 		int yon = (int)Mathf.Sign(kaymadurum-ButtonSira);
 		if (ButtonSira == kaymadurum) {

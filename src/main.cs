@@ -18,7 +18,7 @@ public class main : MonoBehaviour
     /// Replays the "reward" animation on the object named "OdulluButton" every 5 real-time seconds,
     /// forever. Each pass starts a fresh copy of itself after the wait, so it stops only when this
     /// component is disabled or destroyed. The lookup runs again on every pass, so a missing or
-    /// renamed object throws a null reference each time.
+    /// renamed object throws a null reference, which ends the loop.
     /// </summary>
     IEnumerator OdulluSallandır() {
         GameObject.Find("OdulluButton").GetComponent<Animator>().Play("reward");

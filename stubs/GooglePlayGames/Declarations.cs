@@ -1,4 +1,4 @@
-// Stand-ins for the Play Games plugin types that its fragments in src/ name and no job calls:
+// Stand-ins for the Play Games plugin types that its fragments in src/ name and nothing calls:
 // empty declarations in the namespaces the fragments import.
 namespace GooglePlayGames
 {
